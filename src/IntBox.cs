@@ -1,0 +1,128 @@
+using System;
+
+/// <summary>Represents script data values that consist of signed 32-bit integers.</summary>
+internal sealed class IntBox : ValueBase
+{
+    /// <summary>
+    /// Holds the raw value; every conversion path ends in SetValue, so nothing else writes this
+    /// field.
+    /// </summary>
+    private int value;
+
+    /// <summary>Gets the signed 32-bit integer value.</summary>
+    public int GetValue()
+    {
+        return value;
+    }
+
+    /// <summary>Sets the signed 32-bit integer value.</summary>
+    public void SetValue(int V)
+    {
+        value = V;
+    }
+
+    public sealed override object GetBoxedValue()
+    {
+        return GetValue();
+    }
+
+    public sealed override void Assign(object source)
+    {
+        // Integral and floating kinds are cast unchecked so out-of-range values wrap or truncate
+        // instead of throwing; any other source falls to Convert.ToInt32, which does throw on
+        // overflow.
+        if (source is long)
+            SetValue(unchecked((int)((long)(source))));
+        else if (source is ushort)
+            SetValue(unchecked((int)((ushort)(source))));
+        else if (source is uint)
+            SetValue(unchecked((int)((uint)(source))));
+        else if (source is ulong)
+            SetValue(unchecked((int)((ulong)(source))));
+        else if (source is float)
+            SetValue(unchecked((int)((float)(source))));
+        else if (source is double)
+            SetValue(unchecked((int)((double)(source))));
+        else
+            SetValue(Convert.ToInt32(source));
+    }
+
+    public sealed override ValueBase Clone()
+    {
+        // The copy carries both the integer and the value returned by ff, so the clone matches the
+        // source in every stored field shown here.
+        IntBox R = new IntBox();
+        R.SetValue(value);
+        R.ff(ff());
+        return R;
+    }
+
+    public sealed override ValueKind GetKind()
+    {
+        return ValueKind.Int32;
+    }
+
+    public sealed override ValueBase Assign(ValueBase A)
+    {
+        // The ff state is copied before the kind switch, so it is already overwritten when an
+        // unsupported kind throws below.
+        this.ff(A.ff());
+        switch (A.GetKind())
+        {
+            case ValueKind.Boolean:
+                // A boolean becomes 0 or 1 through its byte form.
+                this.SetValue((int)Convert.ToByte(((BoolValue)A).wv()));
+                break;
+            case ValueKind.Byte:
+                this.SetValue((int)((ByteValue)A).GetValue());
+                break;
+            case ValueKind.Int16:
+                this.SetValue((int)((ShortValue)A).Value());
+                break;
+            case ValueKind.Int32:
+                this.SetValue(((IntBox)A).GetValue());
+                break;
+            case ValueKind.SByte:
+                this.SetValue((int)((BoolCell)A).aat());
+                break;
+            case ValueKind.UInt16:
+                this.SetValue((int)((DoubleCell)A).aie());
+                break;
+            case ValueKind.Int64:
+                // Convert.ToInt32 throws OverflowException for Int64 and BigInteger values outside
+                // the int range, unlike the truncating casts in the other cases.
+                this.SetValue(Convert.ToInt32(((Int64Value)A).GetValue()));
+                break;
+            case ValueKind.BigInteger:
+                this.SetValue(Convert.ToInt32((object)((BigIntegerBox)A).aar()));
+                break;
+            case ValueKind.Object:
+                this.SetValue(Convert.ToInt32(((ObjectValue)A).Payload()));
+                break;
+            case ValueKind.IntPtr:
+                this.SetValue((int)((NativeIntBox)A).GetNativeValue());
+                break;
+            case ValueKind.UIntPtr:
+                // Going through uint keeps the low 32 bits, so a pointer value of 0x1_0000_0005
+                // becomes 5.
+                this.SetValue((int)(uint)((NativeUIntValue)A).GetNativeValue());
+                break;
+            case ValueKind.Single:
+                this.SetValue((int)((FloatValue)A).alw());
+                break;
+            case ValueKind.Double:
+                this.SetValue((int)((DoubleValue)A).aic());
+                break;
+            case ValueKind.UInt64:
+                this.SetValue((int)((UlongValue)A).GetValue());
+                break;
+            case ValueKind.UInt32:
+                this.SetValue((int)((DoubleValue2)A).aly());
+                break;
+            default:
+                // Any kind without a case here, such as MethodBase, is rejected.
+                throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}

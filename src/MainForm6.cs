@@ -1,0 +1,497 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+
+/// <summary>
+/// Editor form for the data files. Almost every action is forwarded to the script host along with
+/// this form (and for handlers, the sender and event args), so the form's behaviour lives in those
+/// scripts rather than in this class.
+/// </summary>
+public sealed class MainForm6 : Form
+{
+        private string bgfPath;
+        private string xmlPath;
+        private string exePath;
+        private string versionText;
+        private string folderName;
+        private CallDispatcher dispatcher;
+        private MainForm mainForm;
+        private MainForm4 mainForm4;
+        private IContainer components;
+
+        public MainForm6()
+        {
+            // Must run before InitializeComponent. This is where the dispatcher field is filled
+            // in, and the navigation, grid, colour and zoom handlers all dereference it without a
+            // null check.
+            SetVersion(ref versionText, ref dispatcher);
+            InitializeComponent();
+        }
+
+        private void OnSaveClick(object sender, EventArgs e)
+        {
+            // Runs Save through the script host. The form, sender and event args are passed as an
+            // argument array.
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "d2%e(NK'![", new object[] { this, sender, e });
+        }
+
+        /// <summary>
+        /// Closes the dispatcher's bf member when the window goes away.
+        /// </summary>
+        private void OnFormClosed(object sender, FormClosedEventArgs e)
+        {
+            try
+            {
+                // Any exception is swallowed, including one from a dispatcher that was never set,
+                // so closing the window can never fail here.
+                this.dispatcher.bf.Close();
+            }
+            catch
+            {
+            }
+        }
+
+        private bool TryOpenFiles()
+        {
+            // The host's result is unboxed straight to bool, so a null or non-bool result throws
+            // InvalidCastException or NullReferenceException.
+            return (bool) ResourceLoader.yq().apm(ResourceLoader.yr(), "h(atONK'![", new object[] { this });
+        }
+
+        private void ResetView()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "6oL!bNK'![", new object[] { this });
+        }
+
+        private void RemoveFiles()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "oh(1(NK'![", new object[] { this });
+        }
+
+        /// <summary>
+        /// Sums the bytes modulo 256, because each addition is truncated back to a byte. For
+        /// example, 200 + 100 gives 300, which is stored as 44. An empty array gives 0, and a null
+        /// array throws.
+        /// </summary>
+        private byte ComputeChecksum(byte[] data)
+        {
+            byte sum = 0;
+            int index = 0;
+            while (index < data.Length)
+            {
+                // The cast keeps the running total in 0..255 instead of overflowing into an int.
+                sum = (byte) (sum + data[index]);
+                index++;
+            }
+            return sum;
+        }
+
+        private void PreparePaths()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "^5@u4NK'![", new object[] { this });
+        }
+
+        private string CombinePath(string first, string second)
+        {
+            // The host returns the combined path. A result that isn't a string makes the cast
+            // throw.
+            return (string) ResourceLoader.yq().apm(ResourceLoader.yr(), "<&9SrNK'![", new object[] { this, first, second });
+        }
+
+        private void LoadSettings()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "FG5d:NK'![", new object[] { this });
+        }
+
+        private void SaveSettings()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "r.L,lNK'![", new object[] { this });
+        }
+
+        private void ApplySettings()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "pP+`iNK'![", new object[] { this });
+        }
+
+        private DialogResult ShowOpenDialog()
+        {
+            // The host's result is unboxed to DialogResult, so it must be a boxed DialogResult and
+            // not null.
+            return (DialogResult) ResourceLoader.yq().apm(ResourceLoader.yr(), "VbN55NK'![", new object[] { this });
+        }
+
+        private void LoadData()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "eq9$ENK'![", new object[] { this });
+        }
+
+        private void SaveData()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "8!K'qNK'![", new object[] { this });
+        }
+
+        /// <summary>
+        /// The host may replace first and second inside the argument array. They are written back
+        /// to the caller after the call.
+        /// </summary>
+        private void ReadNames(byte[] data, ref string first, ref string second)
+        {
+            object[] args = new object[] { this, data, first, second };
+            ScriptHost host = ResourceLoader.yq();
+            Stream stream = ResourceLoader.yr();
+            try
+            {
+                // Slots 2 and 3 of args are where the host leaves the two names.
+                host.bip(stream, "!DSW9NK'![", args);
+            }
+            finally
+            {
+                first = (string) args[2];
+                second = (string) args[3];
+            }
+        }
+
+        private void ShowCredits()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "*3>3^NK'![", new object[] { this });
+        }
+
+        private void WriteChecksums()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "5,F=$NK'![", new object[] { this });
+        }
+
+        /// <summary>
+        /// Removes the file at xmlPath if there is one, then reports OK.
+        /// </summary>
+        private void DeleteXmlFile()
+        {
+            try
+            {
+                // A missing file is not an error; the method still goes on to set OK.
+                if (File.Exists(this.xmlPath))
+                {
+                    File.Delete(this.xmlPath);
+                }
+                // Only reached when the delete succeeded or there was nothing to delete. A failed
+                // delete leaves DialogResult as it was, and the exception is swallowed. On a modal
+                // form, setting DialogResult also closes it.
+                base.DialogResult = DialogResult.OK;
+            }
+            catch
+            {
+            }
+        }
+
+        private void OnOpenClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "BGQYiNK'![", new object[] { this, sender, e });
+        }
+
+        private void OnReloadClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), ";\\>(ONK'![", new object[] { this, sender, e });
+        }
+
+        private void OnExportClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "=qHaUNK'![", new object[] { this, sender, e });
+        }
+
+        private void OnImportClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "[1eU^NK'![", new object[] { this, sender, e });
+        }
+
+        private void OnSaveDataClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "QkGI@NK'![", new object[] { this, sender, e });
+        }
+
+        private void OnExitClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "pC`OJNK'![", new object[] { this, sender, e });
+        }
+
+        private void OnAboutClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "nL]f_NK'![", new object[] { this, sender, e });
+        }
+
+        private void OnCreditsClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "2(alMNK'![", new object[] { this, sender, e });
+        }
+
+        private void OnApplyClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "r%=%kNK'![", new object[] { this, sender, e });
+        }
+
+        /// <summary>
+        /// The dispatcher's return value is ignored here. The same call supplies the first argument
+        /// to ack in the mode handlers.
+        /// </summary>
+        private void OnPreviousClick(object sender, EventArgs e)
+        {
+            this.dispatcher.async();
+        }
+
+        private void OnNextClick(object sender, EventArgs e)
+        {
+            this.dispatcher.abb();
+        }
+
+        /// <summary>
+        /// Grid handlers pass width, then height. The hex literals below are the same kind of
+        /// values, so 0x20, 0x10 is 32 by 16.
+        /// </summary>
+        private void OnGrid32x32Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(32, 32);
+        }
+
+        private void OnGrid32x16Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(0x20, 0x10);
+        }
+
+        private void OnGrid16x16Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(0x10, 0x10);
+        }
+
+        private void OnGrid16x8Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(0x10, 8);
+        }
+
+        private void OnGrid8x8Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(8, 8);
+        }
+
+        private void OnGrid8x4Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(8, 4);
+        }
+
+        private void OnGrid4x4Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(4, 4);
+        }
+
+        private void OnGrid4x2Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(4, 2);
+        }
+
+        private void DeleteSaveFiles()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "K=m8+NK'![", new object[] { this });
+        }
+
+        private void OnGrid2x2Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(2, 2);
+        }
+
+        private void InitializeEditor()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "m'Vn8NK'![", new object[] { this });
+        }
+
+        private void OnGrid2x1Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(2, 1);
+        }
+
+        private void OnGrid1x1Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acb(1, 1);
+        }
+
+        private void OnColors3Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acc(3);
+        }
+
+        private void OnColors5Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acc(5);
+        }
+
+        private void OnColors11Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acc(11);
+        }
+
+        private void OnColors17Click(object sender, EventArgs e)
+        {
+            this.dispatcher.acc(17);
+        }
+
+        /// <summary>
+        /// -1 is passed instead of a colour count for the "all colours" choice.
+        /// </summary>
+        private void OnColorsAllClick(object sender, EventArgs e)
+        {
+            this.dispatcher.acc(-1);
+        }
+
+        /// <summary>
+        /// Zoom takes a signed step: -1 zooms out and +1 zooms in.
+        /// </summary>
+        private void OnZoomOutClick(object sender, EventArgs e)
+        {
+            this.dispatcher.ace(-1f);
+        }
+
+        private void OnZoomInClick(object sender, EventArgs e)
+        {
+            this.dispatcher.ace(1f);
+        }
+
+        private void OnExportAllClick(object sender, EventArgs e)
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "?o=\"+NK'![", new object[] { this, sender, e });
+        }
+
+        /// <summary>
+        /// C# evaluates arguments left to right, so async() always runs before abb(), and both run
+        /// before ack. Reordering these calls changes the sequence of dispatcher calls.
+        /// </summary>
+        private void OnMode2Click(object sender, EventArgs e)
+        {
+            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 2);
+        }
+
+        private void OnMode1Click(object sender, EventArgs e)
+        {
+            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 1);
+        }
+
+        private void OnMode0Click(object sender, EventArgs e)
+        {
+            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 0);
+        }
+
+        /// <summary>
+        /// components can be null, so it is disposed only when it was created and only on an
+        /// explicit dispose.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void UpdateTitle()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "U!\\p^NK'![", new object[] { this });
+        }
+
+        /// <summary>
+        /// Static, but it writes to the caller's variables through ref. The constructor passes the
+        /// form's own versionText and dispatcher fields.
+        /// </summary>
+        private static void SetVersion(ref string version, ref CallDispatcher target)
+        {
+            // The host reads and replaces the values in slots 0 and 1 of this array.
+            object[] args = new object[] { version, target };
+            ScriptHost host = ResourceLoader.yq();
+            Stream stream = ResourceLoader.yr();
+            try
+            {
+                host.bip(stream, "K/S[LNK'![", args);
+            }
+            finally
+            {
+                version = (string) args[0];
+                target = (CallDispatcher) args[1];
+            }
+        }
+
+        /// <summary>
+        /// The host builds the controls. The fields below are set there, not in this file.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ResourceLoader.yq().bip(ResourceLoader.yr(), "rAKUqNK'![", new object[] { this });
+        }
+
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.MenuStrip menuStrip;
+        private System.Windows.Forms.StatusStrip statusStrip;
+        private System.Windows.Forms.ToolStripMenuItem menuItem1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem2;
+        private System.Windows.Forms.ToolStripMenuItem menuItem3;
+        private System.Windows.Forms.ToolStripMenuItem menuItem4;
+        private System.Windows.Forms.ToolStripMenuItem menuItem5;
+        private System.Windows.Forms.ToolStripMenuItem menuItem6;
+        private System.Windows.Forms.ToolStripMenuItem menuItem7;
+        private System.Windows.Forms.ToolStripMenuItem menuItem8;
+        private System.Windows.Forms.ToolStripMenuItem menuItem9;
+        private System.Windows.Forms.ToolStripSeparator separator1;
+        private System.Windows.Forms.ToolStripMenuItem menuItem10;
+        private System.Windows.Forms.ToolStripMenuItem menuItem11;
+        private System.Windows.Forms.ToolStripSeparator separator2;
+        private System.Windows.Forms.ToolStripMenuItem menuItem12;
+        private System.Windows.Forms.ToolStripMenuItem menuItem13;
+        private System.Windows.Forms.ToolStripSeparator separator3;
+        private System.Windows.Forms.ToolStripMenuItem menuItem14;
+        private System.Windows.Forms.ToolStripMenuItem menuItem15;
+        private System.Windows.Forms.ToolStripMenuItem menuItem16;
+        private System.Windows.Forms.ToolStripMenuItem menuItem17;
+        private System.Windows.Forms.ToolStripMenuItem menuItem18;
+        private System.Windows.Forms.ToolStripMenuItem menuItem19;
+        private System.Windows.Forms.ToolStripMenuItem menuItem20;
+        private System.Windows.Forms.ToolStripMenuItem menuItem21;
+        private System.Windows.Forms.ToolStripMenuItem menuItem22;
+        private System.Windows.Forms.ToolStripMenuItem menuItem23;
+        private System.Windows.Forms.ToolStripMenuItem menuItem24;
+        private System.Windows.Forms.ToolStripMenuItem menuItem25;
+        private System.Windows.Forms.ToolStripMenuItem menuItem26;
+        private System.Windows.Forms.ToolStripButton toolButton1;
+        private System.Windows.Forms.ToolStripButton toolButton2;
+        private System.Windows.Forms.ToolStripButton toolButton3;
+        private System.Windows.Forms.ToolStripSeparator separator4;
+        private System.Windows.Forms.ToolStripButton toolButton4;
+        private System.Windows.Forms.ToolStripSeparator separator5;
+        private System.Windows.Forms.ToolStripButton toolButton5;
+        private System.Windows.Forms.ToolStripButton toolButton6;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel1;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel2;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel3;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel4;
+        private System.Windows.Forms.ToolStripButton toolButton7;
+        private System.Windows.Forms.ToolStripMenuItem menuItem27;
+        private System.Windows.Forms.ToolStripMenuItem menuItem28;
+        private System.Windows.Forms.ToolStripMenuItem menuItem29;
+        private System.Windows.Forms.ToolStripMenuItem menuItem30;
+        private System.Windows.Forms.ToolStripMenuItem menuItem31;
+        private System.Windows.Forms.ToolStripSeparator separator6;
+        private System.Windows.Forms.ToolStripMenuItem menuItem32;
+        private System.Windows.Forms.ToolStripSeparator separator7;
+        private System.Windows.Forms.ToolStripMenuItem menuItem33;
+        private System.Windows.Forms.ToolStripSeparator separator8;
+        private System.Windows.Forms.ToolStripMenuItem menuItem34;
+        private System.Windows.Forms.ToolStripMenuItem menuItem35;
+        private System.Windows.Forms.ToolStripMenuItem menuItem36;
+        private System.Windows.Forms.ToolStripMenuItem menuItem37;
+        private System.Windows.Forms.ToolStripButton toolButton8;
+        private System.Windows.Forms.ToolStripMenuItem menuItem38;
+        private System.Windows.Forms.ToolStripMenuItem menuItem39;
+        private System.Windows.Forms.ToolStripStatusLabel statusLabel5;
+        private System.Windows.Forms.ToolStripButton toolButton9;
+        private System.Windows.Forms.ToolStripMenuItem menuItem40;
+        private System.Windows.Forms.ToolStripMenuItem menuItem41;
+        private System.Windows.Forms.ToolStripMenuItem menuItem42;
+
+}

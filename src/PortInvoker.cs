@@ -1,0 +1,33 @@
+using System.IO.Ports;
+
+using BFDX.IO.Ports.Protocol_v1;
+
+internal sealed class PortInvoker
+{
+    /// <summary>
+    /// The routine fills slot 1 of the array, which stands in for the out parameter, so it is read
+    /// back after the call.
+    /// </summary>
+    internal static bool TryGetPortName(ProSerialPort port, out string portName)
+    {
+        object[] args = new object[] {port, null};
+        bool result = (bool)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "e<Z&SNK'![", args);
+        portName = (string)args[1];
+        return result;
+    }
+
+    static int ToNumber(string text)
+    {
+        object[] args = new object[] {text};
+        // The result is unboxed straight to int, so the routine must return a boxed int.
+        int number = (int)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "d$'ELNK'![", args);
+        return number;
+    }
+
+    internal static bool TryValidate(string text)
+    {
+        object[] args = new object[] {text};
+        bool valid = (bool)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "W/ut!NK'![", args);
+        return valid;
+    }
+}

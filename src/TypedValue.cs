@@ -1,0 +1,28 @@
+using System;
+
+/// <summary>
+/// Adds a stored Type to a value whose typed content is handled by subclasses.
+/// </summary>
+internal abstract class TypedValue : UnsupportedValue
+{
+    public abstract object GetTyp();
+
+    public abstract void SetTyp(object AArg);
+
+    public abstract bool TypEquals(TypedValue AParam);
+
+    /// <summary>
+    /// Null until SetValueType is called.
+    /// </summary>
+    private Type currentType;
+
+    public Type CurrentType()
+    {
+        return currentType;
+    }
+
+    public void SetValueType(Type type)
+    {
+        currentType = type;
+    }
+}

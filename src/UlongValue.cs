@@ -1,0 +1,167 @@
+using System;
+
+/// <summary>
+/// Holds one ulong. GetKind reports ValueKind.Char, and the Assign switches in other holders cast
+/// that kind to this class.
+/// </summary>
+internal sealed class UlongValue : ValueBase
+{
+    private ulong value;
+
+    public ulong GetValue()
+    {
+        return value;
+    }
+
+    public void SetValue(ulong newValue)
+    {
+        value = newValue;
+    }
+
+    public override object GetBoxedValue()
+    {
+        return GetValue();
+    }
+
+    /// <summary>
+    /// Signed sources wrap instead of failing: int -1 becomes 18446744073709551615. A float or
+    /// double drops its fraction.
+    /// </summary>
+    public override void Assign(object source)
+    {
+        if (source is short)
+        {
+            SetValue((ulong)(short)source);
+            return;
+        }
+        if (source is int)
+        {
+            SetValue((ulong)(int)source);
+            return;
+        }
+        if (source is long)
+        {
+            SetValue((ulong)(long)source);
+            return;
+        }
+        if (source is float)
+        {
+            SetValue((ulong)(float)source);
+            return;
+        }
+        if (source is double)
+        {
+            SetValue((ulong)(double)source);
+            return;
+        }
+        // Convert.ToUInt64 throws OverflowException on negative input and rounds fractions, unlike
+        // the casts above.
+        SetValue(Convert.ToUInt64(source));
+    }
+
+    /// <summary>
+    /// The clone copies the flags too, so it compares like the original.
+    /// </summary>
+    public override ValueBase Clone()
+    {
+        UlongValue copy = new UlongValue();
+        copy.SetValue(value);
+        copy.SetFlags(GetFlags());
+        return copy;
+    }
+
+    public override ValueKind GetKind()
+    {
+        return ValueKind.Char;
+    }
+
+    public override ValueBase Assign(ValueBase source)
+    {
+        // The flags change first. A failing case below leaves the new flags with the old value.
+        SetFlags(source.GetFlags());
+
+        switch (source.GetKind())
+        {
+            case ValueKind.SByte:
+            {
+                SetValue((ulong)Convert.ToByte(((BoolValue)source).GetValue()));
+                }
+                break;
+            case ValueKind.Byte:
+            {
+                SetValue((ulong)((ByteValue)source).GetValue());
+                }
+                break;
+            case ValueKind.Int16:
+            {
+                SetValue((ulong)((ShortValue)source).Value());
+                }
+                break;
+            case ValueKind.UInt16:
+            {
+                SetValue((ulong)((IntBox)source).GetValue());
+                }
+                break;
+            case ValueKind.UInt32:
+            {
+                SetValue((ulong)((BoolCell)source).GetValue());
+                }
+                break;
+            case ValueKind.Double:
+            {
+                SetValue((ulong)((DoubleCell)source).GetValue());
+                }
+                break;
+            case ValueKind.Decimal:
+            {
+                SetValue((ulong)((DoubleValue2)source).GetValue());
+                }
+                break;
+            case ValueKind.Int32:
+            {
+                SetValue((ulong)((Int64Value)source).GetValue());
+                }
+                break;
+            case ValueKind.Char:
+            {
+                SetValue(((UlongValue)source).GetValue());
+                }
+                break;
+            case ValueKind.Bool:
+            {
+                SetValue(Convert.ToUInt64(((ObjectValue)source).Payload()));
+                }
+                break;
+            case ValueKind.IntPtr:
+            {
+                // Widened through long so a negative native value keeps its two's-complement bits.
+                SetValue((ulong)(long)((NativeIntBox)source).GetNativeValue());
+                }
+                break;
+            case ValueKind.UIntPtr:
+            {
+                SetValue((ulong)((NativeUIntValue)source).GetNativeValue());
+                }
+                break;
+            case ValueKind.Int64:
+            {
+                SetValue((ulong)((DoubleValue)source).GetValue());
+                }
+                break;
+            case ValueKind.UInt64:
+            {
+                SetValue((ulong)((FloatValue)source).GetValue());
+                }
+                break;
+            case ValueKind.Float:
+            {
+                SetValue(Convert.ToUInt64((object)((BigIntegerBox)source).GetValue()));
+                }
+                break;
+            // An unknown kind throws instead of keeping the previous value.
+            default:
+            throw new ArgumentOutOfRangeException();
+        }
+        return this;
+    }
+}
