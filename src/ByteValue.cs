@@ -102,7 +102,7 @@ internal sealed class ByteValue : ValueBase
         // reported kind throws InvalidCastException.
         switch (source.GetKind())
         {
-            case ValueKind.SByte:
+            case ValueKind.Boolean:
             {
                 SetValue(Convert.ToByte(((BoolValue)source).GetValue()));
                 }
@@ -117,32 +117,32 @@ internal sealed class ByteValue : ValueBase
                 SetValue((byte)((ShortValue)source).Value());
                 }
                 break;
-            case ValueKind.UInt16:
+            case ValueKind.Int32:
             {
                 SetValue((byte)((IntBox)source).GetValue());
                 }
                 break;
-            case ValueKind.Int32:
+            case ValueKind.Int64:
             {
                 SetValue((byte)((Int64Value)source).GetValue());
                 }
                 break;
-            case ValueKind.UInt32:
+            case ValueKind.SByte:
             {
                 SetValue((byte)((BoolCell)source).GetValue());
                 }
                 break;
-            case ValueKind.Float:
+            case ValueKind.BigInteger:
             {
                 SetValue(Convert.ToByte((object)((BigIntegerBox)source).GetValue()));
                 }
                 break;
-            case ValueKind.Int64:
+            case ValueKind.Double:
             {
                 SetValue((byte)((DoubleValue)source).GetValue());
                 }
                 break;
-            case ValueKind.UInt64:
+            case ValueKind.Single:
             {
                 SetValue((byte)((FloatValue)source).GetValue());
                 }
@@ -157,22 +157,22 @@ internal sealed class ByteValue : ValueBase
                 SetValue((byte)(uint)((NativeUIntValue)source).GetNativeValue());
                 }
                 break;
-            case ValueKind.Double:
+            case ValueKind.UInt16:
             {
                 SetValue((byte)((DoubleCell)source).GetValue());
                 }
                 break;
-            case ValueKind.Decimal:
+            case ValueKind.UInt32:
             {
                 SetValue((byte)((DoubleValue2)source).GetValue());
                 }
                 break;
-            case ValueKind.Char:
+            case ValueKind.UInt64:
             {
                 SetValue((byte)((UlongValue)source).GetValue());
                 }
                 break;
-            case ValueKind.Bool:
+            case ValueKind.Object:
             {
                 SetValue(Convert.ToByte(((ObjectValue)source).Payload()));
                 }

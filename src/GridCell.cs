@@ -28,7 +28,7 @@ internal sealed class GridCell
 
 	static GridCell()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "UcaTsNK'![", null);
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "UcaTsNK'![", null);
 	}
 
 	public GridCell()
@@ -213,7 +213,7 @@ internal sealed class GridCell
 
 	private void Normalize()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "E[Ha+NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "E[Ha+NK'![", new object[]
 		{
 			this
 		});
@@ -221,7 +221,7 @@ internal sealed class GridCell
 
 	private void Initialize()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "eL$69NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "eL$69NK'![", new object[]
 		{
 			this
 		});
@@ -229,7 +229,7 @@ internal sealed class GridCell
 
 	private void Initialize(int value1, int value2, int value3, int value4)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "CE\\XtNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "CE\\XtNK'![", new object[]
 		{
 			this,
 			value1,
@@ -241,7 +241,7 @@ internal sealed class GridCell
 
 	private void Initialize(int value1, int value2, int value3, int value4, int value5)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "n0![NNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "n0![NNK'![", new object[]
 		{
 			this,
 			value1,
@@ -254,7 +254,7 @@ internal sealed class GridCell
 
 	private void Initialize(int value1, int value2, int value3, bool flag, int value4, int value5)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "THfDVNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "THfDVNK'![", new object[]
 		{
 			this,
 			value1,
@@ -268,7 +268,7 @@ internal sealed class GridCell
 
 	private void Initialize(int value1, int value2, int value3, bool flag, int value4, int value5, int value6)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "JKg&6NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "JKg&6NK'![", new object[]
 		{
 			this,
 			value1,
@@ -283,7 +283,7 @@ internal sealed class GridCell
 
 	private void Initialize(int value1, int value2, int value3, int value4, bool flag, int value5, int value6, int value7)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "M*6fYNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "M*6fYNK'![", new object[]
 		{
 			this,
 			value1,

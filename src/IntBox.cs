@@ -49,11 +49,11 @@ internal sealed class IntBox : ValueBase
 
     public sealed override ValueBase Clone()
     {
-        // The copy carries both the integer and the value returned by ff, so the clone matches the
+        // The copy carries both the integer and the flags from GetFlags, so the clone matches the
         // source in every stored field shown here.
         IntBox R = new IntBox();
         R.SetValue(value);
-        R.ff(ff());
+        R.SetFlags(GetFlags());
         return R;
     }
 
@@ -64,14 +64,14 @@ internal sealed class IntBox : ValueBase
 
     public sealed override ValueBase Assign(ValueBase A)
     {
-        // The ff state is copied before the kind switch, so it is already overwritten when an
+        // The flags are copied before the kind switch, so they are already overwritten when an
         // unsupported kind throws below.
-        this.ff(A.ff());
+        this.SetFlags(A.GetFlags());
         switch (A.GetKind())
         {
             case ValueKind.Boolean:
                 // A boolean becomes 0 or 1 through its byte form.
-                this.SetValue((int)Convert.ToByte(((BoolValue)A).wv()));
+                this.SetValue((int)Convert.ToByte(((BoolValue)A).GetValue()));
                 break;
             case ValueKind.Byte:
                 this.SetValue((int)((ByteValue)A).GetValue());
@@ -83,10 +83,10 @@ internal sealed class IntBox : ValueBase
                 this.SetValue(((IntBox)A).GetValue());
                 break;
             case ValueKind.SByte:
-                this.SetValue((int)((BoolCell)A).aat());
+                this.SetValue((int)((BoolCell)A).GetValue());
                 break;
             case ValueKind.UInt16:
-                this.SetValue((int)((DoubleCell)A).aie());
+                this.SetValue((int)((DoubleCell)A).GetValue());
                 break;
             case ValueKind.Int64:
                 // Convert.ToInt32 throws OverflowException for Int64 and BigInteger values outside
@@ -94,7 +94,7 @@ internal sealed class IntBox : ValueBase
                 this.SetValue(Convert.ToInt32(((Int64Value)A).GetValue()));
                 break;
             case ValueKind.BigInteger:
-                this.SetValue(Convert.ToInt32((object)((BigIntegerBox)A).aar()));
+                this.SetValue(Convert.ToInt32((object)((BigIntegerBox)A).GetValue()));
                 break;
             case ValueKind.Object:
                 this.SetValue(Convert.ToInt32(((ObjectValue)A).Payload()));
@@ -108,16 +108,16 @@ internal sealed class IntBox : ValueBase
                 this.SetValue((int)(uint)((NativeUIntValue)A).GetNativeValue());
                 break;
             case ValueKind.Single:
-                this.SetValue((int)((FloatValue)A).alw());
+                this.SetValue((int)((FloatValue)A).GetValue());
                 break;
             case ValueKind.Double:
-                this.SetValue((int)((DoubleValue)A).aic());
+                this.SetValue((int)((DoubleValue)A).GetValue());
                 break;
             case ValueKind.UInt64:
                 this.SetValue((int)((UlongValue)A).GetValue());
                 break;
             case ValueKind.UInt32:
-                this.SetValue((int)((DoubleValue2)A).aly());
+                this.SetValue((int)((DoubleValue2)A).GetValue());
                 break;
             default:
                 // Any kind without a case here, such as MethodBase, is rejected.

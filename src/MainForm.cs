@@ -100,7 +100,7 @@ public sealed class MainForm : Form
 
 	private void OnFormLoad(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "04g0)NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "04g0)NK'![", new object[]
 		{
 			this,
 			sender,
@@ -110,7 +110,7 @@ public sealed class MainForm : Form
 
 	private void UpdateState()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "nHk5:NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "nHk5:NK'![", new object[]
 		{
 			this
 		});
@@ -118,7 +118,7 @@ public sealed class MainForm : Form
 
 	private void LoadRows()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), ":Buo@NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), ":Buo@NK'![", new object[]
 		{
 			this
 		});
@@ -126,7 +126,7 @@ public sealed class MainForm : Form
 
 	private void SaveRows()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Yl]rHNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Yl]rHNK'![", new object[]
 		{
 			this
 		});
@@ -134,7 +134,7 @@ public sealed class MainForm : Form
 
 	private void UpdateButtons()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "U)o>UNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "U)o>UNK'![", new object[]
 		{
 			this
 		});
@@ -142,7 +142,7 @@ public sealed class MainForm : Form
 
 	private void ApplyTexts()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "?lP,eNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "?lP,eNK'![", new object[]
 		{
 			this
 		});
@@ -150,7 +150,7 @@ public sealed class MainForm : Form
 
 	private int ConvertIndex(int value)
 	{
-		return (int)ResourceLoader.yq().apm(ResourceLoader.yr(), "", new object[]
+		return (int)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "", new object[]
 		{
 			this,
 			value
@@ -159,7 +159,7 @@ public sealed class MainForm : Form
 
 	private void AddRow()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "W>1GSNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "W>1GSNK'![", new object[]
 		{
 			this
 		});
@@ -167,7 +167,7 @@ public sealed class MainForm : Form
 
 	private void RemoveRow()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "V_!jhNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "V_!jhNK'![", new object[]
 		{
 			this
 		});
@@ -175,7 +175,7 @@ public sealed class MainForm : Form
 
 	private void ClearRows()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "NAurZNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "NAurZNK'![", new object[]
 		{
 			this
 		});
@@ -183,7 +183,7 @@ public sealed class MainForm : Form
 
 	private void OnButton1Click(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Waq-NNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Waq-NNK'![", new object[]
 		{
 			this,
 			sender,
@@ -193,7 +193,7 @@ public sealed class MainForm : Form
 
 	private void OnButton2Click(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Z\"K)XNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Z\"K)XNK'![", new object[]
 		{
 			this,
 			sender,
@@ -203,7 +203,7 @@ public sealed class MainForm : Form
 
 	private void OnButton3Click(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "*+k4lNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "*+k4lNK'![", new object[]
 		{
 			this,
 			sender,
@@ -213,7 +213,7 @@ public sealed class MainForm : Form
 
 	private void OnButton4Click(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "HXVqqNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "HXVqqNK'![", new object[]
 		{
 			this,
 			sender,
@@ -223,7 +223,7 @@ public sealed class MainForm : Form
 
 	private void OnButton5Click(object sender, EventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Sn!eANK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Sn!eANK'![", new object[]
 		{
 			this,
 			sender,
@@ -233,7 +233,7 @@ public sealed class MainForm : Form
 
 	private void OnFormClosed(object sender, FormClosedEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "#(2GlNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "#(2GlNK'![", new object[]
 		{
 			this,
 			sender,
@@ -243,7 +243,7 @@ public sealed class MainForm : Form
 
 	private void OnGridCellEvent(object sender, DataGridViewCellEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "jaW;ONK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "jaW;ONK'![", new object[]
 		{
 			this,
 			sender,
@@ -253,7 +253,7 @@ public sealed class MainForm : Form
 
 	private void OnGridDataError(object sender, DataGridViewDataErrorEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "&<;a2NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "&<;a2NK'![", new object[]
 		{
 			this,
 			sender,
@@ -269,11 +269,11 @@ public sealed class MainForm : Form
 			msg,
 			keyData
 		};
-		ScriptHost host = ResourceLoader.yq();
-		Stream stream = ResourceLoader.yr();
+		ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
+		Stream stream = ResourceLoader.GetResourceStream();
 		try
 		{
-			return (bool)host.apm(stream, "OG/[TNK'![", args);
+			return (bool)host.Invoke(stream, "OG/[TNK'![", args);
 		}
 		finally
 		{
@@ -283,7 +283,7 @@ public sealed class MainForm : Form
 
 	private string ConvertText(string value)
 	{
-		return (string)ResourceLoader.yq().apm(ResourceLoader.yr(), "", new object[]
+		return (string)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "", new object[]
 		{
 			this,
 			value
@@ -292,7 +292,7 @@ public sealed class MainForm : Form
 
 	private void SelectRow(int value)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "JXMLYNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "JXMLYNK'![", new object[]
 		{
 			this,
 			value
@@ -301,7 +301,7 @@ public sealed class MainForm : Form
 
 	private void OnGridEditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "%'#;JNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "%'#;JNK'![", new object[]
 		{
 			this,
 			sender,
@@ -311,7 +311,7 @@ public sealed class MainForm : Form
 
 	private void OnGridCellEvent2(object sender, DataGridViewCellEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "7\"1/WNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "7\"1/WNK'![", new object[]
 		{
 			this,
 			sender,
@@ -321,7 +321,7 @@ public sealed class MainForm : Form
 
 	private void OnGridCellValidating(object sender, DataGridViewCellValidatingEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "aJY#YNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "aJY#YNK'![", new object[]
 		{
 			this,
 			sender,
@@ -331,7 +331,7 @@ public sealed class MainForm : Form
 
 	private void OnGridCellEvent3(object sender, DataGridViewCellEventArgs e)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "[<mppNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "[<mppNK'![", new object[]
 		{
 			this,
 			sender,
@@ -341,7 +341,7 @@ public sealed class MainForm : Form
 
 	private void SetRowCount(int value)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Ts'H:NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Ts'H:NK'![", new object[]
 		{
 			this,
 			value
@@ -350,7 +350,7 @@ public sealed class MainForm : Form
 
 	protected override void Dispose(bool disposing)
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "Z_EG?NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Z_EG?NK'![", new object[]
 		{
 			this,
 			disposing
@@ -359,7 +359,7 @@ public sealed class MainForm : Form
 
 	private void ValidateRows()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "dmT4WNK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "dmT4WNK'![", new object[]
 		{
 			this
 		});
@@ -380,11 +380,11 @@ public sealed class MainForm : Form
 			text9,
 			count
 		};
-		ScriptHost host = ResourceLoader.yq();
-		Stream stream = ResourceLoader.yr();
+		ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
+		Stream stream = ResourceLoader.GetResourceStream();
 		try
 		{
-			host.bip(stream, "KFEm%NK'![", array);
+			host.Run(stream, "KFEm%NK'![", array);
 		}
 		finally
 		{
@@ -403,7 +403,7 @@ public sealed class MainForm : Form
 
 	private void InitializeComponent()
 	{
-		ResourceLoader.yq().bip(ResourceLoader.yr(), "fFO\"'NK'![", new object[]
+		ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "fFO\"'NK'![", new object[]
 		{
 			this
 		});

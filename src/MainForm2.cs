@@ -34,7 +34,7 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "IasC<NK'![", Args);
+        host.Run(stream, "IasC<NK'![", Args);
     }
 
     private void SecondHandler(object Sender, EventArgs E)
@@ -46,7 +46,7 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "T$WFWNK'![", Args);
+        host.Run(stream, "T$WFWNK'![", Args);
     }
 
     private void ThirdHandler(object Sender, EventArgs E)
@@ -58,7 +58,7 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "$13\\4NK'![", Args);
+        host.Run(stream, "$13\\4NK'![", Args);
     }
 
     /// <summary>
@@ -72,7 +72,7 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, ":[O+%NK'![", Args);
+        host.Run(stream, ":[O+%NK'![", Args);
     }
 
     private void Prepare()
@@ -82,7 +82,7 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "qS8&NNK'![", Args);
+        host.Run(stream, "qS8&NNK'![", Args);
     }
 
     /// <summary>Initializes components.</summary>
@@ -93,6 +93,6 @@ public sealed class MainForm2 : Form
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "3PgZ8NK'![", Args);
+        host.Run(stream, "3PgZ8NK'![", Args);
     }
 }

@@ -64,67 +64,67 @@ public sealed class MainForm4 : Form
 
     void LoadValues()
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), ",XIKPNK'![", new object[] {this});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), ",XIKPNK'![", new object[] {this});
     }
 
     void SaveValues()
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "#ZHeFNK'![", new object[] {this});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "#ZHeFNK'![", new object[] {this});
     }
 
     void MainForm4_Load(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "F.A8ONK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "F.A8ONK'![", new object[] {this, sender, e});
     }
 
     void okButton_Click(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "fUn1bNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "fUn1bNK'![", new object[] {this, sender, e});
     }
 
     void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "(S?_KNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "(S?_KNK'![", new object[] {this, sender, e});
     }
 
     void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "Gb:\"WNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Gb:\"WNK'![", new object[] {this, sender, e});
     }
 
     void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "qjrh/NK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "qjrh/NK'![", new object[] {this, sender, e});
     }
 
     void comboBox4_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "Gb0qVNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Gb0qVNK'![", new object[] {this, sender, e});
     }
 
     void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "c^BfSNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "c^BfSNK'![", new object[] {this, sender, e});
     }
 
     void comboBox6_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "$CQp8NK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "$CQp8NK'![", new object[] {this, sender, e});
     }
 
     void comboBox7_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "6CEjpNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "6CEjpNK'![", new object[] {this, sender, e});
     }
 
     void comboBox8_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "R[B+rNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "R[B+rNK'![", new object[] {this, sender, e});
     }
 
     void comboBox9_SelectedIndexChanged(object sender, EventArgs e)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "d[6&UNK'![", new object[] {this, sender, e});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "d[6&UNK'![", new object[] {this, sender, e});
     }
 
     /// <summary>
@@ -133,8 +133,8 @@ public sealed class MainForm4 : Form
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
     {
         object[] args = new object[] {this, msg, keyData};
-        ScriptHost host = ResourceLoader.GetScriptHost();
-        Stream stream = ResourceLoader.GetScriptStream();
+        ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
+        Stream stream = ResourceLoader.GetResourceStream();
         try
         {
             // A null result would make the unboxing cast throw, so the routine must return a bool.
@@ -150,16 +150,16 @@ public sealed class MainForm4 : Form
 
     protected override void Dispose(bool disposing)
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "n=#AuNK'![", new object[] {this, disposing});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "n=#AuNK'![", new object[] {this, disposing});
     }
 
     void UpdateValues()
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "$=]'WNK'![", new object[] {this});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "$=]'WNK'![", new object[] {this});
     }
 
     void InitializeComponent()
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "Y=jq;NK'![", new object[] {this});
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "Y=jq;NK'![", new object[] {this});
     }
 }

@@ -33,7 +33,7 @@ public sealed class MainForm6 : Form
         {
             // Runs Save through the script host. The form, sender and event args are passed as an
             // argument array.
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "d2%e(NK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "d2%e(NK'![", new object[] { this, sender, e });
         }
 
         /// <summary>
@@ -56,17 +56,17 @@ public sealed class MainForm6 : Form
         {
             // The host's result is unboxed straight to bool, so a null or non-bool result throws
             // InvalidCastException or NullReferenceException.
-            return (bool) ResourceLoader.yq().apm(ResourceLoader.yr(), "h(atONK'![", new object[] { this });
+            return (bool) ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "h(atONK'![", new object[] { this });
         }
 
         private void ResetView()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "6oL!bNK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "6oL!bNK'![", new object[] { this });
         }
 
         private void RemoveFiles()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "oh(1(NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "oh(1(NK'![", new object[] { this });
         }
 
         /// <summary>
@@ -89,46 +89,46 @@ public sealed class MainForm6 : Form
 
         private void PreparePaths()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "^5@u4NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "^5@u4NK'![", new object[] { this });
         }
 
         private string CombinePath(string first, string second)
         {
             // The host returns the combined path. A result that isn't a string makes the cast
             // throw.
-            return (string) ResourceLoader.yq().apm(ResourceLoader.yr(), "<&9SrNK'![", new object[] { this, first, second });
+            return (string) ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "<&9SrNK'![", new object[] { this, first, second });
         }
 
         private void LoadSettings()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "FG5d:NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "FG5d:NK'![", new object[] { this });
         }
 
         private void SaveSettings()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "r.L,lNK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "r.L,lNK'![", new object[] { this });
         }
 
         private void ApplySettings()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "pP+`iNK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "pP+`iNK'![", new object[] { this });
         }
 
         private DialogResult ShowOpenDialog()
         {
             // The host's result is unboxed to DialogResult, so it must be a boxed DialogResult and
             // not null.
-            return (DialogResult) ResourceLoader.yq().apm(ResourceLoader.yr(), "VbN55NK'![", new object[] { this });
+            return (DialogResult) ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "VbN55NK'![", new object[] { this });
         }
 
         private void LoadData()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "eq9$ENK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "eq9$ENK'![", new object[] { this });
         }
 
         private void SaveData()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "8!K'qNK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "8!K'qNK'![", new object[] { this });
         }
 
         /// <summary>
@@ -138,12 +138,12 @@ public sealed class MainForm6 : Form
         private void ReadNames(byte[] data, ref string first, ref string second)
         {
             object[] args = new object[] { this, data, first, second };
-            ScriptHost host = ResourceLoader.yq();
-            Stream stream = ResourceLoader.yr();
+            ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
+            Stream stream = ResourceLoader.GetResourceStream();
             try
             {
                 // Slots 2 and 3 of args are where the host leaves the two names.
-                host.bip(stream, "!DSW9NK'![", args);
+                host.Run(stream, "!DSW9NK'![", args);
             }
             finally
             {
@@ -154,12 +154,12 @@ public sealed class MainForm6 : Form
 
         private void ShowCredits()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "*3>3^NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "*3>3^NK'![", new object[] { this });
         }
 
         private void WriteChecksums()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "5,F=$NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "5,F=$NK'![", new object[] { this });
         }
 
         /// <summary>
@@ -186,47 +186,47 @@ public sealed class MainForm6 : Form
 
         private void OnOpenClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "BGQYiNK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "BGQYiNK'![", new object[] { this, sender, e });
         }
 
         private void OnReloadClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), ";\\>(ONK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), ";\\>(ONK'![", new object[] { this, sender, e });
         }
 
         private void OnExportClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "=qHaUNK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "=qHaUNK'![", new object[] { this, sender, e });
         }
 
         private void OnImportClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "[1eU^NK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "[1eU^NK'![", new object[] { this, sender, e });
         }
 
         private void OnSaveDataClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "QkGI@NK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "QkGI@NK'![", new object[] { this, sender, e });
         }
 
         private void OnExitClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "pC`OJNK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "pC`OJNK'![", new object[] { this, sender, e });
         }
 
         private void OnAboutClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "nL]f_NK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "nL]f_NK'![", new object[] { this, sender, e });
         }
 
         private void OnCreditsClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "2(alMNK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "2(alMNK'![", new object[] { this, sender, e });
         }
 
         private void OnApplyClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "r%=%kNK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "r%=%kNK'![", new object[] { this, sender, e });
         }
 
         /// <summary>
@@ -289,7 +289,7 @@ public sealed class MainForm6 : Form
 
         private void DeleteSaveFiles()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "K=m8+NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "K=m8+NK'![", new object[] { this });
         }
 
         private void OnGrid2x2Click(object sender, EventArgs e)
@@ -299,7 +299,7 @@ public sealed class MainForm6 : Form
 
         private void InitializeEditor()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "m'Vn8NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "m'Vn8NK'![", new object[] { this });
         }
 
         private void OnGrid2x1Click(object sender, EventArgs e)
@@ -355,7 +355,7 @@ public sealed class MainForm6 : Form
 
         private void OnExportAllClick(object sender, EventArgs e)
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "?o=\"+NK'![", new object[] { this, sender, e });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "?o=\"+NK'![", new object[] { this, sender, e });
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ public sealed class MainForm6 : Form
 
         private void UpdateTitle()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "U!\\p^NK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "U!\\p^NK'![", new object[] { this });
         }
 
         /// <summary>
@@ -403,11 +403,11 @@ public sealed class MainForm6 : Form
         {
             // The host reads and replaces the values in slots 0 and 1 of this array.
             object[] args = new object[] { version, target };
-            ScriptHost host = ResourceLoader.yq();
-            Stream stream = ResourceLoader.yr();
+            ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
+            Stream stream = ResourceLoader.GetResourceStream();
             try
             {
-                host.bip(stream, "K/S[LNK'![", args);
+                host.Run(stream, "K/S[LNK'![", args);
             }
             finally
             {
@@ -421,7 +421,7 @@ public sealed class MainForm6 : Form
         /// </summary>
         private void InitializeComponent()
         {
-            ResourceLoader.yq().bip(ResourceLoader.yr(), "rAKUqNK'![", new object[] { this });
+            ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "rAKUqNK'![", new object[] { this });
         }
 
         private System.Windows.Forms.Panel panel1;

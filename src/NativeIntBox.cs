@@ -21,7 +21,7 @@ internal sealed class NativeIntBox : ValueBase
     {
         NativeIntBox R = new NativeIntBox();
         R.SetNativeValue(value);
-        R.ff(ff());
+        R.SetFlags(GetFlags());
         return R;
     }
 
@@ -43,7 +43,7 @@ internal sealed class NativeIntBox : ValueBase
 
     public sealed override ValueBase Assign(ValueBase A)
     {
-        this.ff(A.ff());
+        this.SetFlags(A.GetFlags());
         ValueKind tD = A.GetKind();
 
         switch (tD)
@@ -61,13 +61,13 @@ internal sealed class NativeIntBox : ValueBase
                 SetNativeValue((IntPtr)((IntBox)A).GetValue());
                 break;
             case ValueKind.SByte:
-                SetNativeValue((IntPtr)(int)((BoolCell)A).aat());
+                SetNativeValue((IntPtr)(int)((BoolCell)A).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetNativeValue((IntPtr)(int)((DoubleCell)A).aie());
+                SetNativeValue((IntPtr)(int)((DoubleCell)A).GetValue());
                 break;
             case ValueKind.UInt32:
-                SetNativeValue((IntPtr)(long)((DoubleValue2)A).aly());
+                SetNativeValue((IntPtr)(long)((DoubleValue2)A).GetValue());
                 break;
             case ValueKind.Int64:
                 SetNativeValue((IntPtr)((Int64Value)A).GetValue());
@@ -79,13 +79,13 @@ internal sealed class NativeIntBox : ValueBase
                 SetNativeValue((IntPtr)((ObjectValue)A).Payload());
                 break;
             case ValueKind.Single:
-                SetNativeValue((IntPtr)(long)((FloatValue)A).alw());
+                SetNativeValue((IntPtr)(long)((FloatValue)A).GetValue());
                 break;
             case ValueKind.BigInteger:
-                SetNativeValue(new IntPtr(Convert.ToInt64((object)((BigIntegerBox)A).aar())));
+                SetNativeValue(new IntPtr(Convert.ToInt64((object)((BigIntegerBox)A).GetValue())));
                 break;
             case ValueKind.Double:
-                SetNativeValue((IntPtr)(long)((DoubleValue)A).aic());
+                SetNativeValue((IntPtr)(long)((DoubleValue)A).GetValue());
                 break;
             case ValueKind.MethodBase:
                 MethodBaseValue method = (MethodBaseValue)A;

@@ -11,7 +11,7 @@ internal sealed class PortInvoker
     internal static bool TryGetPortName(ProSerialPort port, out string portName)
     {
         object[] args = new object[] {port, null};
-        bool result = (bool)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "e<Z&SNK'![", args);
+        bool result = (bool)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "e<Z&SNK'![", args);
         portName = (string)args[1];
         return result;
     }
@@ -20,14 +20,14 @@ internal sealed class PortInvoker
     {
         object[] args = new object[] {text};
         // The result is unboxed straight to int, so the routine must return a boxed int.
-        int number = (int)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "d$'ELNK'![", args);
+        int number = (int)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "d$'ELNK'![", args);
         return number;
     }
 
     internal static bool TryValidate(string text)
     {
         object[] args = new object[] {text};
-        bool valid = (bool)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "W/ut!NK'![", args);
+        bool valid = (bool)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "W/ut!NK'![", args);
         return valid;
     }
 }

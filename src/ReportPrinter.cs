@@ -43,7 +43,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "U\"t`iNK'![", Args);
+        host.Run(stream, "U\"t`iNK'![", Args);
     }
 
     public void Preview()
@@ -53,7 +53,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "mFdM\\NK'![", Args);
+        host.Run(stream, "mFdM\\NK'![", Args);
     }
 
     public void PreviewMaintenance()
@@ -63,7 +63,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "J(]jCNK'![", Args);
+        host.Run(stream, "J(]jCNK'![", Args);
     }
 
     /// <summary>
@@ -79,7 +79,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "0[u,DNK'![", Args);
+        host.Run(stream, "0[u,DNK'![", Args);
     }
 
     /// <summary>
@@ -97,7 +97,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "md6!pNK'![", Args);
+        host.Run(stream, "md6!pNK'![", Args);
     }
 
     /// <summary>
@@ -124,7 +124,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "5Nn)fNK'![", Args);
+            host.Run(stream, "5Nn)fNK'![", Args);
         }
 
         finally
@@ -162,7 +162,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "Id2oRNK'![", Args);
+            host.Run(stream, "Id2oRNK'![", Args);
         }
 
         finally
@@ -180,7 +180,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "?0%!+NK'![", Args);
+        host.Run(stream, "?0%!+NK'![", Args);
     }
 
     private void CbrText(PrintPageEventArgs E)
@@ -191,7 +191,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "OT1<$NK'![", Args);
+        host.Run(stream, "OT1<$NK'![", Args);
     }
 
     private void FaultPrint(PrintPageEventArgs E)
@@ -202,7 +202,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "C&*aLNK'![", Args);
+        host.Run(stream, "C&*aLNK'![", Args);
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, ">l'G@NK'![", Args);
+            host.Run(stream, ">l'G@NK'![", Args);
         }
 
         finally
@@ -243,7 +243,7 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "F9dedNK'![", Args);
+        host.Run(stream, "F9dedNK'![", Args);
     }
 
     /// <summary>
@@ -266,7 +266,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "blE`aNK'![", Args);
+            host.Run(stream, "blE`aNK'![", Args);
         }
 
         finally
@@ -291,7 +291,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "gB*@qNK'![", Args);
+            host.Run(stream, "gB*@qNK'![", Args);
         }
 
         finally
@@ -316,7 +316,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "59,ZDNK'![", Args);
+            host.Run(stream, "59,ZDNK'![", Args);
         }
 
         finally
@@ -341,7 +341,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "%iL@fNK'![", Args);
+            host.Run(stream, "%iL@fNK'![", Args);
         }
 
         finally
@@ -366,7 +366,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "LDl/5NK'![", Args);
+            host.Run(stream, "LDl/5NK'![", Args);
         }
 
         finally
@@ -391,7 +391,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, ">83'XNK'![", Args);
+            host.Run(stream, ">83'XNK'![", Args);
         }
 
         finally
@@ -416,7 +416,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, ":_A\\JNK'![", Args);
+            host.Run(stream, ":_A\\JNK'![", Args);
         }
 
         finally
@@ -441,7 +441,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "65#9=NK'![", Args);
+            host.Run(stream, "65#9=NK'![", Args);
         }
 
         finally
@@ -466,7 +466,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "8M?'aNK'![", Args);
+            host.Run(stream, "8M?'aNK'![", Args);
         }
 
         finally
@@ -491,7 +491,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "1an?ENK'![", Args);
+            host.Run(stream, "1an?ENK'![", Args);
         }
 
         finally
@@ -516,7 +516,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, ",:/>1NK'![", Args);
+            host.Run(stream, ",:/>1NK'![", Args);
         }
 
         finally
@@ -554,7 +554,7 @@ internal sealed class ReportPrinter
 
         try
         {
-            host.bip(stream, "FiBB%NK'![", Args);
+            host.Run(stream, "FiBB%NK'![", Args);
         }
 
         finally
@@ -581,6 +581,6 @@ internal sealed class ReportPrinter
 
         ScriptHost host = ResourceLoader.AcquireRuntimeEngine();
         Stream stream = ResourceLoader.GetResourceStream();
-        host.bip(stream, "lG/F@NK'![", Args);
+        host.Run(stream, "lG/F@NK'![", Args);
     }
 }

@@ -8,26 +8,26 @@ internal sealed class ResourceStore
     /// </summary>
     static ResourceStore()
     {
-        ResourceLoader.GetScriptHost().Run(ResourceLoader.GetScriptStream(), "./JsbNK'![", null);
+        ResourceLoader.AcquireRuntimeEngine().Run(ResourceLoader.GetResourceStream(), "./JsbNK'![", null);
     }
 
     static int[] ParseIndices(string text)
     {
         object[] args = new object[] {text};
         // The routine must return an int array or null, otherwise the cast throws.
-        int[] indices = (int[])ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), ")t8lKNK'![", args);
+        int[] indices = (int[])ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), ")t8lKNK'![", args);
         return indices;
     }
 
     public static bool IsAvailable()
     {
-        return (bool)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), ")Y]8QNK'![", null);
+        return (bool)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), ")Y]8QNK'![", null);
     }
 
     static string GetString(string text)
     {
         object[] args = new object[] {text};
-        string result = (string)ResourceLoader.GetScriptHost().Invoke(ResourceLoader.GetScriptStream(), "jRS=lNK'![", args);
+        string result = (string)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "jRS=lNK'![", args);
         return result;
     }
 }

@@ -4,7 +4,7 @@ internal static class TypeChecks
 {
     public static readonly Type objectType;
 
-    public static readonly Type genericListType;
+    public static readonly Type genericListType = typeof(System.Collections.Generic.List<>);
 
     public static readonly Type dictionaryType;
 

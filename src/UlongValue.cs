@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// Holds one ulong. GetKind reports ValueKind.Char, and the Assign switches in other holders cast
+/// Holds one ulong. GetKind reports ValueKind.UInt64, and the Assign switches in other holders cast
 /// that kind to this class.
 /// </summary>
 internal sealed class UlongValue : ValueBase
@@ -72,7 +72,7 @@ internal sealed class UlongValue : ValueBase
 
     public override ValueKind GetKind()
     {
-        return ValueKind.Char;
+        return ValueKind.UInt64;
     }
 
     public override ValueBase Assign(ValueBase source)
@@ -82,7 +82,7 @@ internal sealed class UlongValue : ValueBase
 
         switch (source.GetKind())
         {
-            case ValueKind.SByte:
+            case ValueKind.Boolean:
             {
                 SetValue((ulong)Convert.ToByte(((BoolValue)source).GetValue()));
                 }
@@ -97,37 +97,37 @@ internal sealed class UlongValue : ValueBase
                 SetValue((ulong)((ShortValue)source).Value());
                 }
                 break;
-            case ValueKind.UInt16:
+            case ValueKind.Int32:
             {
                 SetValue((ulong)((IntBox)source).GetValue());
                 }
                 break;
-            case ValueKind.UInt32:
+            case ValueKind.SByte:
             {
                 SetValue((ulong)((BoolCell)source).GetValue());
                 }
                 break;
-            case ValueKind.Double:
+            case ValueKind.UInt16:
             {
                 SetValue((ulong)((DoubleCell)source).GetValue());
                 }
                 break;
-            case ValueKind.Decimal:
+            case ValueKind.UInt32:
             {
                 SetValue((ulong)((DoubleValue2)source).GetValue());
                 }
                 break;
-            case ValueKind.Int32:
+            case ValueKind.Int64:
             {
                 SetValue((ulong)((Int64Value)source).GetValue());
                 }
                 break;
-            case ValueKind.Char:
+            case ValueKind.UInt64:
             {
                 SetValue(((UlongValue)source).GetValue());
                 }
                 break;
-            case ValueKind.Bool:
+            case ValueKind.Object:
             {
                 SetValue(Convert.ToUInt64(((ObjectValue)source).Payload()));
                 }
@@ -143,17 +143,17 @@ internal sealed class UlongValue : ValueBase
                 SetValue((ulong)((NativeUIntValue)source).GetNativeValue());
                 }
                 break;
-            case ValueKind.Int64:
+            case ValueKind.Double:
             {
                 SetValue((ulong)((DoubleValue)source).GetValue());
                 }
                 break;
-            case ValueKind.UInt64:
+            case ValueKind.Single:
             {
                 SetValue((ulong)((FloatValue)source).GetValue());
                 }
                 break;
-            case ValueKind.Float:
+            case ValueKind.BigInteger:
             {
                 SetValue(Convert.ToUInt64((object)((BigIntegerBox)source).GetValue()));
                 }

@@ -1,0 +1,20 @@
+/// <summary>Holds one ushort.</summary>
+internal sealed class DoubleCell : ValueBase
+{
+    private ushort value;
+
+    public ushort GetValue()
+    {
+        return value;
+    }
+
+    public void SetValue(ushort newValue)
+    {
+        value = newValue;
+    }
+
+    public override ValueKind GetKind()
+    {
+        return ValueKind.UInt16;
+    }
+}

@@ -1,0 +1,20 @@
+/// <summary>Holds one uint.</summary>
+internal sealed class DoubleValue2 : ValueBase
+{
+    private uint value;
+
+    public uint GetValue()
+    {
+        return value;
+    }
+
+    public void SetValue(uint newValue)
+    {
+        value = newValue;
+    }
+
+    public override ValueKind GetKind()
+    {
+        return ValueKind.UInt32;
+    }
+}

@@ -1,0 +1,6 @@
+/// <summary>The node kind that a ProviderBase reports.</summary>
+internal enum NodeKind
+{
+    Control,
+    IntPair
+}

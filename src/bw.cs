@@ -1,0 +1,4 @@
+/// <summary>The kind of a PacketHeader.</summary>
+internal enum bw
+{
+}
