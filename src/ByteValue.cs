@@ -129,7 +129,7 @@ internal sealed class ByteValue : ValueBase
                 break;
             case ValueKind.SByte:
             {
-                SetValue((byte)((BoolCell)source).GetValue());
+                SetValue((byte)((SByteValue)source).GetValue());
                 }
                 break;
             case ValueKind.BigInteger:
@@ -159,12 +159,12 @@ internal sealed class ByteValue : ValueBase
                 break;
             case ValueKind.UInt16:
             {
-                SetValue((byte)((DoubleCell)source).GetValue());
+                SetValue((byte)((UShortValue)source).GetValue());
                 }
                 break;
             case ValueKind.UInt32:
             {
-                SetValue((byte)((DoubleValue2)source).GetValue());
+                SetValue((byte)((UIntValue)source).GetValue());
                 }
                 break;
             case ValueKind.UInt64:

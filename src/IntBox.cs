@@ -83,10 +83,10 @@ internal sealed class IntBox : ValueBase
                 this.SetValue(((IntBox)A).GetValue());
                 break;
             case ValueKind.SByte:
-                this.SetValue((int)((BoolCell)A).GetValue());
+                this.SetValue((int)((SByteValue)A).GetValue());
                 break;
             case ValueKind.UInt16:
-                this.SetValue((int)((DoubleCell)A).GetValue());
+                this.SetValue((int)((UShortValue)A).GetValue());
                 break;
             case ValueKind.Int64:
                 // Convert.ToInt32 throws OverflowException for Int64 and BigInteger values outside
@@ -117,7 +117,7 @@ internal sealed class IntBox : ValueBase
                 this.SetValue((int)((UlongValue)A).GetValue());
                 break;
             case ValueKind.UInt32:
-                this.SetValue((int)((DoubleValue2)A).GetValue());
+                this.SetValue((int)((UIntValue)A).GetValue());
                 break;
             default:
                 // Any kind without a case here, such as MethodBase, is rejected.

@@ -61,13 +61,13 @@ internal sealed class NativeIntBox : ValueBase
                 SetNativeValue((IntPtr)((IntBox)A).GetValue());
                 break;
             case ValueKind.SByte:
-                SetNativeValue((IntPtr)(int)((BoolCell)A).GetValue());
+                SetNativeValue((IntPtr)(int)((SByteValue)A).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetNativeValue((IntPtr)(int)((DoubleCell)A).GetValue());
+                SetNativeValue((IntPtr)(int)((UShortValue)A).GetValue());
                 break;
             case ValueKind.UInt32:
-                SetNativeValue((IntPtr)(long)((DoubleValue2)A).GetValue());
+                SetNativeValue((IntPtr)(long)((UIntValue)A).GetValue());
                 break;
             case ValueKind.Int64:
                 SetNativeValue((IntPtr)((Int64Value)A).GetValue());

@@ -104,17 +104,17 @@ internal sealed class UlongValue : ValueBase
                 break;
             case ValueKind.SByte:
             {
-                SetValue((ulong)((BoolCell)source).GetValue());
+                SetValue((ulong)((SByteValue)source).GetValue());
                 }
                 break;
             case ValueKind.UInt16:
             {
-                SetValue((ulong)((DoubleCell)source).GetValue());
+                SetValue((ulong)((UShortValue)source).GetValue());
                 }
                 break;
             case ValueKind.UInt32:
             {
-                SetValue((ulong)((DoubleValue2)source).GetValue());
+                SetValue((ulong)((UIntValue)source).GetValue());
                 }
                 break;
             case ValueKind.Int64:

@@ -1,5 +1,5 @@
 /// <summary>Holds one sbyte.</summary>
-internal sealed class BoolCell : ValueBase
+internal sealed class SByteValue : ValueBase
 {
     private sbyte value;
 

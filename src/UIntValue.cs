@@ -1,5 +1,5 @@
 /// <summary>Holds one uint.</summary>
-internal sealed class DoubleValue2 : ValueBase
+internal sealed class UIntValue : ValueBase
 {
     private uint value;
 

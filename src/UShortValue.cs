@@ -1,5 +1,5 @@
 /// <summary>Holds one ushort.</summary>
-internal sealed class DoubleCell : ValueBase
+internal sealed class UShortValue : ValueBase
 {
     private ushort value;
 
