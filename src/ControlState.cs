@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using BFDX.IO;
 
 internal sealed class ControlState : ProviderBase
@@ -87,8 +86,7 @@ internal sealed class ControlState : ProviderBase
 		anchor = a;
 	}
 
-	[SpecialName]
-	public override NodeKind CreateInstance()
+	public override NodeKind GetNodeKind()
 	{
 		return NodeKind.Control;
 	}

@@ -28,7 +28,7 @@ internal sealed class IntPairValue : ProviderBase
         secondNumber = value;
     }
 
-    public override NodeKind CreateInstance()
+    public override NodeKind GetNodeKind()
     {
         return NodeKind.IntPair;
     }

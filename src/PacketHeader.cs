@@ -7,7 +7,7 @@ internal sealed class PacketHeader
     /// <summary>
     /// All fields start at their defaults, zero for the numbers, until the setters are called.
     /// </summary>
-    private bw kind;
+    private PacketKind kind;
     private int size;
     private uint value1;
     private uint value2;
@@ -15,12 +15,12 @@ internal sealed class PacketHeader
     private uint value4;
     private uint value5;
 
-    public bw GetKind()
+    public PacketKind GetKind()
     {
         return kind;
     }
 
-    public void SetKind(bw newKind)
+    public void SetKind(PacketKind newKind)
     {
         kind = newKind;
     }

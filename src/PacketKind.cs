@@ -1,4 +1,4 @@
 /// <summary>The kind of a PacketHeader.</summary>
-internal enum bw
+internal enum PacketKind
 {
 }
