@@ -16,9 +16,9 @@ internal sealed class IntBox : ValueBase
     }
 
     /// <summary>Sets the signed 32-bit integer value.</summary>
-    public void SetValue(int V)
+    public void SetValue(int newValue)
     {
-        value = V;
+        value = newValue;
     }
 
     public sealed override object GetBoxedValue()
@@ -51,10 +51,10 @@ internal sealed class IntBox : ValueBase
     {
         // The copy carries both the integer and the flags from GetFlags, so the clone matches the
         // source in every stored field shown here.
-        IntBox R = new IntBox();
-        R.SetValue(value);
-        R.SetFlags(GetFlags());
-        return R;
+        IntBox copy = new IntBox();
+        copy.SetValue(value);
+        copy.SetFlags(GetFlags());
+        return copy;
     }
 
     public sealed override ValueKind GetKind()
@@ -62,62 +62,62 @@ internal sealed class IntBox : ValueBase
         return ValueKind.Int32;
     }
 
-    public sealed override ValueBase Assign(ValueBase A)
+    public sealed override ValueBase Assign(ValueBase source)
     {
         // The flags are copied before the kind switch, so they are already overwritten when an
         // unsupported kind throws below.
-        this.SetFlags(A.GetFlags());
-        switch (A.GetKind())
+        this.SetFlags(source.GetFlags());
+        switch (source.GetKind())
         {
             case ValueKind.Boolean:
                 // A boolean becomes 0 or 1 through its byte form.
-                this.SetValue((int)Convert.ToByte(((BoolValue)A).GetValue()));
+                this.SetValue(Convert.ToByte(((BoolValue)source).GetValue()));
                 break;
             case ValueKind.Byte:
-                this.SetValue((int)((ByteValue)A).GetValue());
+                this.SetValue(((ByteValue)source).GetValue());
                 break;
             case ValueKind.Int16:
-                this.SetValue((int)((ShortValue)A).Value());
+                this.SetValue(((ShortValue)source).Value());
                 break;
             case ValueKind.Int32:
-                this.SetValue(((IntBox)A).GetValue());
+                this.SetValue(((IntBox)source).GetValue());
                 break;
             case ValueKind.SByte:
-                this.SetValue((int)((SByteValue)A).GetValue());
+                this.SetValue(((SByteValue)source).GetValue());
                 break;
             case ValueKind.UInt16:
-                this.SetValue((int)((UShortValue)A).GetValue());
+                this.SetValue(((UShortValue)source).GetValue());
                 break;
             case ValueKind.Int64:
                 // Convert.ToInt32 throws OverflowException for Int64 and BigInteger values outside
                 // the int range, unlike the truncating casts in the other cases.
-                this.SetValue(Convert.ToInt32(((Int64Value)A).GetValue()));
+                this.SetValue(Convert.ToInt32(((Int64Value)source).GetValue()));
                 break;
             case ValueKind.BigInteger:
-                this.SetValue(Convert.ToInt32((object)((BigIntegerBox)A).GetValue()));
+                this.SetValue(Convert.ToInt32((object)((BigIntegerBox)source).GetValue()));
                 break;
             case ValueKind.Object:
-                this.SetValue(Convert.ToInt32(((ObjectValue)A).Payload()));
+                this.SetValue(Convert.ToInt32(((ObjectValue)source).Payload()));
                 break;
             case ValueKind.IntPtr:
-                this.SetValue((int)((NativeIntBox)A).GetNativeValue());
+                this.SetValue((int)((NativeIntBox)source).GetNativeValue());
                 break;
             case ValueKind.UIntPtr:
                 // Going through uint keeps the low 32 bits, so a pointer value of 0x1_0000_0005
                 // becomes 5.
-                this.SetValue((int)(uint)((NativeUIntValue)A).GetNativeValue());
+                this.SetValue((int)(uint)((NativeUIntValue)source).GetNativeValue());
                 break;
             case ValueKind.Single:
-                this.SetValue((int)((FloatValue)A).GetValue());
+                this.SetValue((int)((FloatValue)source).GetValue());
                 break;
             case ValueKind.Double:
-                this.SetValue((int)((DoubleValue)A).GetValue());
+                this.SetValue((int)((DoubleValue)source).GetValue());
                 break;
             case ValueKind.UInt64:
-                this.SetValue((int)((UlongValue)A).GetValue());
+                this.SetValue((int)((UlongValue)source).GetValue());
                 break;
             case ValueKind.UInt32:
-                this.SetValue((int)((UIntValue)A).GetValue());
+                this.SetValue((int)((UIntValue)source).GetValue());
                 break;
             default:
                 // Any kind without a case here, such as MethodBase, is rejected.

@@ -12,17 +12,17 @@ internal sealed class NativeIntBox : ValueBase
     }
 
     /// <summary>Sets the pointer value.</summary>
-    public void SetNativeValue(IntPtr V)
+    public void SetNativeValue(IntPtr newValue)
     {
-        value = V;
+        value = newValue;
     }
 
     public sealed override ValueBase Clone()
     {
-        NativeIntBox R = new NativeIntBox();
-        R.SetNativeValue(value);
-        R.SetFlags(GetFlags());
-        return R;
+        NativeIntBox copy = new NativeIntBox();
+        copy.SetNativeValue(value);
+        copy.SetFlags(GetFlags());
+        return copy;
     }
 
     /// <summary>Gets the value of this instance as an object.</summary>
@@ -41,54 +41,53 @@ internal sealed class NativeIntBox : ValueBase
         return ValueKind.IntPtr;
     }
 
-    public sealed override ValueBase Assign(ValueBase A)
+    public sealed override ValueBase Assign(ValueBase source)
     {
-        this.SetFlags(A.GetFlags());
-        ValueKind tD = A.GetKind();
+        this.SetFlags(source.GetFlags());
 
-        switch (tD)
+        switch (source.GetKind())
         {
             case ValueKind.IntPtr:
-                this.SetNativeValue(((NativeIntBox)A).GetNativeValue());
+                this.SetNativeValue(((NativeIntBox)source).GetNativeValue());
                 break;
             case ValueKind.Byte:
-                SetNativeValue((IntPtr)(int)((ByteValue)A).GetValue());
+                SetNativeValue((IntPtr)(int)((ByteValue)source).GetValue());
                 break;
             case ValueKind.Int16:
-                SetNativeValue((IntPtr)(int)((ShortValue)A).Value());
+                SetNativeValue((IntPtr)(int)((ShortValue)source).Value());
                 break;
             case ValueKind.Int32:
-                SetNativeValue((IntPtr)((IntBox)A).GetValue());
+                SetNativeValue((IntPtr)((IntBox)source).GetValue());
                 break;
             case ValueKind.SByte:
-                SetNativeValue((IntPtr)(int)((SByteValue)A).GetValue());
+                SetNativeValue((IntPtr)(int)((SByteValue)source).GetValue());
                 break;
             case ValueKind.UInt16:
-                SetNativeValue((IntPtr)(int)((UShortValue)A).GetValue());
+                SetNativeValue((IntPtr)(int)((UShortValue)source).GetValue());
                 break;
             case ValueKind.UInt32:
-                SetNativeValue((IntPtr)(long)((UIntValue)A).GetValue());
+                SetNativeValue((IntPtr)(long)((UIntValue)source).GetValue());
                 break;
             case ValueKind.Int64:
-                SetNativeValue((IntPtr)((Int64Value)A).GetValue());
+                SetNativeValue((IntPtr)((Int64Value)source).GetValue());
                 break;
             case ValueKind.UInt64:
-                SetNativeValue((IntPtr)(long)((UlongValue)A).GetValue());
+                SetNativeValue((IntPtr)(long)((UlongValue)source).GetValue());
                 break;
             case ValueKind.Object:
-                SetNativeValue((IntPtr)((ObjectValue)A).Payload());
+                SetNativeValue((IntPtr)((ObjectValue)source).Payload());
                 break;
             case ValueKind.Single:
-                SetNativeValue((IntPtr)(long)((FloatValue)A).GetValue());
+                SetNativeValue((IntPtr)(long)((FloatValue)source).GetValue());
                 break;
             case ValueKind.BigInteger:
-                SetNativeValue(new IntPtr(Convert.ToInt64((object)((BigIntegerBox)A).GetValue())));
+                SetNativeValue(new IntPtr(Convert.ToInt64((object)((BigIntegerBox)source).GetValue())));
                 break;
             case ValueKind.Double:
-                SetNativeValue((IntPtr)(long)((DoubleValue)A).GetValue());
+                SetNativeValue((IntPtr)(long)((DoubleValue)source).GetValue());
                 break;
             case ValueKind.MethodBase:
-                MethodBaseValue method = (MethodBaseValue)A;
+                MethodBaseValue method = (MethodBaseValue)source;
                 SetNativeValue(method.GetFunctionPointer());
                 break;
             default:

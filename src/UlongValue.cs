@@ -84,12 +84,12 @@ internal sealed class UlongValue : ValueBase
         {
             case ValueKind.Boolean:
             {
-                SetValue((ulong)Convert.ToByte(((BoolValue)source).GetValue()));
+                SetValue(Convert.ToByte(((BoolValue)source).GetValue()));
                 }
                 break;
             case ValueKind.Byte:
             {
-                SetValue((ulong)((ByteValue)source).GetValue());
+                SetValue(((ByteValue)source).GetValue());
                 }
                 break;
             case ValueKind.Int16:
@@ -109,12 +109,12 @@ internal sealed class UlongValue : ValueBase
                 break;
             case ValueKind.UInt16:
             {
-                SetValue((ulong)((UShortValue)source).GetValue());
+                SetValue(((UShortValue)source).GetValue());
                 }
                 break;
             case ValueKind.UInt32:
             {
-                SetValue((ulong)((UIntValue)source).GetValue());
+                SetValue(((UIntValue)source).GetValue());
                 }
                 break;
             case ValueKind.Int64:
