@@ -37,7 +37,7 @@ public sealed class MainForm6 : Form
         }
 
         /// <summary>
-        /// Closes the dispatcher's bf member when the window goes away.
+        /// Closes the dispatcher's stream when the window goes away.
         /// </summary>
         private void OnFormClosed(object sender, FormClosedEventArgs e)
         {
@@ -45,7 +45,7 @@ public sealed class MainForm6 : Form
             {
                 // Any exception is swallowed, including one from a dispatcher that was never set,
                 // so closing the window can never fail here.
-                this.dispatcher.bf.Close();
+                this.dispatcher.stream.Close();
             }
             catch
             {
@@ -231,60 +231,59 @@ public sealed class MainForm6 : Form
 
         /// <summary>
         /// The dispatcher's return value is ignored here. The same call supplies the first argument
-        /// to ack in the mode handlers.
+        /// to SetMode in the mode handlers.
         /// </summary>
         private void OnPreviousClick(object sender, EventArgs e)
         {
-            this.dispatcher.async();
+            this.dispatcher.PreviousPage();
         }
 
         private void OnNextClick(object sender, EventArgs e)
         {
-            this.dispatcher.abb();
+            this.dispatcher.NextPage();
         }
 
         /// <summary>
-        /// Grid handlers pass width, then height. The hex literals below are the same kind of
-        /// values, so 0x20, 0x10 is 32 by 16.
+        /// Grid handlers pass width, then height.
         /// </summary>
         private void OnGrid32x32Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(32, 32);
+            this.dispatcher.SetGridSize(32, 32);
         }
 
         private void OnGrid32x16Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(0x20, 0x10);
+            this.dispatcher.SetGridSize(32, 16);
         }
 
         private void OnGrid16x16Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(0x10, 0x10);
+            this.dispatcher.SetGridSize(16, 16);
         }
 
         private void OnGrid16x8Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(0x10, 8);
+            this.dispatcher.SetGridSize(16, 8);
         }
 
         private void OnGrid8x8Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(8, 8);
+            this.dispatcher.SetGridSize(8, 8);
         }
 
         private void OnGrid8x4Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(8, 4);
+            this.dispatcher.SetGridSize(8, 4);
         }
 
         private void OnGrid4x4Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(4, 4);
+            this.dispatcher.SetGridSize(4, 4);
         }
 
         private void OnGrid4x2Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(4, 2);
+            this.dispatcher.SetGridSize(4, 2);
         }
 
         private void DeleteSaveFiles()
@@ -294,7 +293,7 @@ public sealed class MainForm6 : Form
 
         private void OnGrid2x2Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(2, 2);
+            this.dispatcher.SetGridSize(2, 2);
         }
 
         private void InitializeEditor()
@@ -304,32 +303,32 @@ public sealed class MainForm6 : Form
 
         private void OnGrid2x1Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(2, 1);
+            this.dispatcher.SetGridSize(2, 1);
         }
 
         private void OnGrid1x1Click(object sender, EventArgs e)
         {
-            this.dispatcher.acb(1, 1);
+            this.dispatcher.SetGridSize(1, 1);
         }
 
         private void OnColors3Click(object sender, EventArgs e)
         {
-            this.dispatcher.acc(3);
+            this.dispatcher.SetColorCount(3);
         }
 
         private void OnColors5Click(object sender, EventArgs e)
         {
-            this.dispatcher.acc(5);
+            this.dispatcher.SetColorCount(5);
         }
 
         private void OnColors11Click(object sender, EventArgs e)
         {
-            this.dispatcher.acc(11);
+            this.dispatcher.SetColorCount(11);
         }
 
         private void OnColors17Click(object sender, EventArgs e)
         {
-            this.dispatcher.acc(17);
+            this.dispatcher.SetColorCount(17);
         }
 
         /// <summary>
@@ -337,7 +336,7 @@ public sealed class MainForm6 : Form
         /// </summary>
         private void OnColorsAllClick(object sender, EventArgs e)
         {
-            this.dispatcher.acc(-1);
+            this.dispatcher.SetColorCount(-1);
         }
 
         /// <summary>
@@ -345,12 +344,12 @@ public sealed class MainForm6 : Form
         /// </summary>
         private void OnZoomOutClick(object sender, EventArgs e)
         {
-            this.dispatcher.ace(-1f);
+            this.dispatcher.Zoom(-1f);
         }
 
         private void OnZoomInClick(object sender, EventArgs e)
         {
-            this.dispatcher.ace(1f);
+            this.dispatcher.Zoom(1f);
         }
 
         private void OnExportAllClick(object sender, EventArgs e)
@@ -359,22 +358,22 @@ public sealed class MainForm6 : Form
         }
 
         /// <summary>
-        /// C# evaluates arguments left to right, so async() always runs before abb(), and both run
-        /// before ack. Reordering these calls changes the sequence of dispatcher calls.
+        /// C# evaluates arguments left to right, so PreviousPage() always runs before NextPage(), and
+        /// both run before SetMode. Reordering these calls changes the sequence of dispatcher calls.
         /// </summary>
         private void OnMode2Click(object sender, EventArgs e)
         {
-            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 2);
+            this.dispatcher.SetMode(this.dispatcher.PreviousPage(), this.dispatcher.NextPage(), 2);
         }
 
         private void OnMode1Click(object sender, EventArgs e)
         {
-            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 1);
+            this.dispatcher.SetMode(this.dispatcher.PreviousPage(), this.dispatcher.NextPage(), 1);
         }
 
         private void OnMode0Click(object sender, EventArgs e)
         {
-            this.dispatcher.ack(this.dispatcher.async(), this.dispatcher.abb(), 0);
+            this.dispatcher.SetMode(this.dispatcher.PreviousPage(), this.dispatcher.NextPage(), 0);
         }
 
         /// <summary>

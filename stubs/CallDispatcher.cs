@@ -6,33 +6,33 @@ using System.IO;
 /// </summary>
 internal sealed class CallDispatcher
 {
-    public Stream bf;
+    public Stream stream;
 
     private int page;
 
-    public int async()
+    public int PreviousPage()
     {
         return --page;
     }
 
-    public int abb()
+    public int NextPage()
     {
         return ++page;
     }
 
-    public void acb(int width, int height)
+    public void SetGridSize(int width, int height)
     {
     }
 
-    public void acc(int count)
+    public void SetColorCount(int count)
     {
     }
 
-    public void ace(float step)
+    public void Zoom(float step)
     {
     }
 
-    public void ack(int first, int second, int mode)
+    public void SetMode(int first, int second, int mode)
     {
     }
 }
