@@ -35,7 +35,7 @@ internal static class Ascii85Codec
                 // 'u'.
                 if (ch == 'z' && count == 0)
                 {
-                    WriteBlock((Stream)stream, value, 0);
+                    WriteBlock(stream, value, 0);
                 }
                 else
                 {
@@ -50,7 +50,7 @@ internal static class Ascii85Codec
                     count++;
                     if (count == 5)
                     {
-                        WriteBlock((Stream)stream, value, 0);
+                        WriteBlock(stream, value, 0);
                         count = 0;
                         value = 0u;
                     }
@@ -72,14 +72,14 @@ internal static class Ascii85Codec
                     value = checked(value + 84u * powers[j]);
                 }
 
-                WriteBlock((Stream)stream, value, 5 - count);
+                WriteBlock(stream, value, 5 - count);
             }
 
             return stream.ToArray();
         }
         finally
         {
-            ((IDisposable)stream).Dispose();
+            stream.Dispose();
         }
     }
 

@@ -18,16 +18,12 @@ internal sealed class PortInvoker
 
     static int ToNumber(string text)
     {
-        object[] args = new object[] {text};
         // The result is unboxed straight to int, so the routine must return a boxed int.
-        int number = (int)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "d$'ELNK'![", args);
-        return number;
+        return (int)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "d$'ELNK'![", new object[] {text});
     }
 
     internal static bool TryValidate(string text)
     {
-        object[] args = new object[] {text};
-        bool valid = (bool)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "W/ut!NK'![", args);
-        return valid;
+        return (bool)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "W/ut!NK'![", new object[] {text});
     }
 }

@@ -13,10 +13,8 @@ internal sealed class ResourceStore
 
     static int[] ParseIndices(string text)
     {
-        object[] args = new object[] {text};
         // The routine must return an int array or null, otherwise the cast throws.
-        int[] indices = (int[])ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), ")t8lKNK'![", args);
-        return indices;
+        return (int[])ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), ")t8lKNK'![", new object[] {text});
     }
 
     public static bool IsAvailable()
@@ -26,8 +24,6 @@ internal sealed class ResourceStore
 
     static string GetString(string text)
     {
-        object[] args = new object[] {text};
-        string result = (string)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "jRS=lNK'![", args);
-        return result;
+        return (string)ResourceLoader.AcquireRuntimeEngine().Invoke(ResourceLoader.GetResourceStream(), "jRS=lNK'![", new object[] {text});
     }
 }

@@ -7,9 +7,9 @@ internal abstract class TypedValue : UnsupportedValue
 {
     public abstract object GetTyp();
 
-    public abstract void SetTyp(object AArg);
+    public abstract void SetTyp(object value);
 
-    public abstract bool TypEquals(TypedValue AParam);
+    public abstract bool TypEquals(TypedValue other);
 
     /// <summary>
     /// Null until SetValueType is called.
