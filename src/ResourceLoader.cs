@@ -6,7 +6,7 @@ using System.Runtime.CompilerServices;
 internal sealed class ResourceLoader
 {
     /// <summary>The shared engine instance.</summary>
-    private static Engine topManager;
+    private static Engine engine;
 
     /// <summary>The thread-bound resource stream.</summary>
     [ThreadStatic]
@@ -16,10 +16,10 @@ internal sealed class ResourceLoader
     [MethodImpl(MethodImplOptions.Synchronized)]
     public static ScriptHost AcquireRuntimeEngine()
     {
-        if (topManager != null)
-            return new ScriptHost(topManager);
-        topManager = new Engine();
-        return new ScriptHost(topManager);
+        if (engine != null)
+            return new ScriptHost(engine);
+        engine = new Engine();
+        return new ScriptHost(engine);
     }
 
     /// <summary>Gets the embedded resource stream for the current thread.</summary>
